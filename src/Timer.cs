@@ -51,6 +51,8 @@ public class Timer : MonoBehaviour {
 			if (tempTime == 0 && (int)sec == 0  && Missionfail) {
 
 				GamePlayManagar.instance.TimeOut_Function ();
+				// The time-up screen shows once; the clock stands at 00:00.
+				enabled = false;
 			}
 
 
