@@ -92,7 +92,8 @@ public static class Commands
                 return 1;
         }
         var dot = words[0].IndexOf('.');
-        var script = Script(words[0][..Math.Max(dot, 0)]);
+        if (dot < 0) throw new ArgumentException("unknown command " + words[0]);
+        var script = Script(words[0][..dot]);
         var member = words[0][(dot + 1)..];
         if (words.Length == 3 && words[1] == "=")
         {

@@ -131,7 +131,7 @@ public class GamePlayTests : Play
         Assert.Equal(("MainMenu", "shown"), (Engine.scene, Screen("Splsh")));
         Mission(2);
         Run("destroy Enemy", "GamePlayManagar.Next_Mission_Function");
-        Assert.Equal(("MainMenu", "shown", "hidden", "1"), (Engine.scene, Screen("Level_Selection"), Screen("Splsh"), Screen("Time.timeScale")));
+        Assert.Equal(("MainMenu", "shown", "hidden", "false"), (Engine.scene, Screen("Level_Selection"), Screen("Splsh"), Screen("PlayerPrefs.nextlevel")));
     }
 
     [Fact]

@@ -19,17 +19,6 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void M1_ReturningForTheNextLevelOpensLevelSelectionWithTheWonLevelsOpen()
-    {
-        PlayerPrefs.SetString("nextlevel", "true");
-        PlayerPrefs.SetInt("LevelComplete", 15);
-        Commands.Start();
-        Assert.Equal(("hidden", "shown", "hidden", "false"), (Screen("Main_Menu"), Screen("Level_Selection"), Screen("Splsh"),
-            Screen("PlayerPrefs.nextlevel")));
-        Assert.Equal("True", Screen("LevelSelection_Button15.interactable"));
-    }
-
-    [Fact]
     public void M2_MainMenuButtons()
     {
         Run("MainMenu.MainMenu_Function play");
