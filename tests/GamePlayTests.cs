@@ -10,43 +10,40 @@ public class GamePlayTests : Play
         PlayerPrefs.SetString("gunGet3", "true");
         Run("MainMenu.character_selection girl");
         Mission(2);
-        Assert.Equal(("shown", "Objective1", "2", "0", "0"), (Screen("ObjectiveDilog"), Screen("ObjectivePOP.sprite"),
-            Screen("LevelNumber.text"), Screen("CoinText.text"), Screen("CashText.text")));
-        Assert.Equal(("female", "hidden", "hidden", "shown", "shown"), (Screen("PlayerImage.sprite"), Screen("Gunslock0"),
-            Screen("Gunslock3"), Screen("Gunslock1"), Screen("Player_JoyStick")));
+        Sees("shown|Objective1|2|0|0", "ObjectiveDilog", "ObjectivePOP.sprite", "LevelNumber.text", "CoinText.text", "CashText.text");
+        Sees("female|hidden|hidden|shown|shown", "PlayerImage.sprite", "Gunslock0", "Gunslock3", "Gunslock1", "Player_JoyStick");
         Assert.Equal(2, Logged("ads: HideBanner"));
         Run("wait 9.9");
-        Assert.Equal("shown", Screen("ObjectiveDilog"));
+        Sees("shown", "ObjectiveDilog");
         Run("wait 0.1");
-        Assert.Equal("hidden", Screen("ObjectiveDilog"));
+        Sees("hidden", "ObjectiveDilog");
     }
 
     [Fact]
     public void G1_LevelsOneFourteenAndFifteenStartWithoutTheJoystick()
     {
         Mission(14);
-        Assert.Equal(("hidden", "shown"), (Screen("Player_JoyStick"), Screen("ObjectiveDilog")));
+        Sees("hidden|shown", "Player_JoyStick", "ObjectiveDilog");
         Run("GamePlayManagar.Objective_Function");
-        Assert.Equal("hidden", Screen("ObjectiveDilog"));
+        Sees("hidden", "ObjectiveDilog");
         Run("GamePlayManagar.MainMenu_Function");
         Mission(1);
-        Assert.Equal(("hidden", "hidden", "hidden", "True"), (Screen("Player_JoyStick"), Screen("ObjectiveDilog"), Screen("Gunslock6"),
-            Screen("Guns_button6.interactable")));
+        Sees("hidden|hidden|hidden|True", "Player_JoyStick", "ObjectiveDilog", "Gunslock6", "Guns_button6.interactable");
     }
 
     [Fact]
     public void G2_HudCountsDownAndOnLevelOneWaitsForTheCutscene()
     {
         Mission(2);
-        Assert.Equal("01 : 29", Screen("Timer.text"));
+        Sees("01 : 29", "Timer.text");
         Run("wait 1.1");
-        Assert.Equal(("01 : 28", "0:1", "0/3"), (Screen("Timer.text"), Screen("Spnd_Time.text"), Screen("Total_Enemy.text")));
+        Sees("01 : 28|0:1|0/3", "Timer.text", "Spnd_Time.text", "Total_Enemy.text");
         Run("GamePlayManagar.MainMenu_Function");
         Mission(1);
         Run("wait 1");
-        Assert.Equal((null, null), (Screen("Spnd_Time.text"), Screen("Total_Enemy.text")));
+        Sees("(none)|(none)", "Spnd_Time.text", "Total_Enemy.text");
         Run("GamePlayManagar.CutScenecomplete = true");
-        Assert.Equal(("0:1", "0/2"), (Screen("Spnd_Time.text"), Screen("Total_Enemy.text")));
+        Sees("0:1|0/2", "Spnd_Time.text", "Total_Enemy.text");
     }
 
     [Fact]
@@ -54,10 +51,8 @@ public class GamePlayTests : Play
     {
         Mission(2);
         Run("destroy Enemy");
-        Assert.Equal(("shown", "GameComplete", "100", "0", "0"), (Screen("GamePOP"), Screen("GamePOP_Image.sprite"),
-            Screen("Reward_Text.text"), Screen("Defeat_Enemies.text"), Screen("Time.timeScale")));
-        Assert.Equal(("50", "100", "1", "hidden"), (Screen("PlayerPrefs.GameCash"), Screen("PlayerPrefs.GameCoins"),
-            Screen("PlayerPrefs.LevelComplete"), Screen("GamePlay")));
+        Sees("shown|GameComplete|100|0|0", "GamePOP", "GamePOP_Image.sprite", "Reward_Text.text", "Defeat_Enemies.text", "Time.timeScale");
+        Sees("50|100|1|hidden", "PlayerPrefs.GameCash", "PlayerPrefs.GameCoins", "PlayerPrefs.LevelComplete", "GamePlay");
     }
 
     [Fact]
@@ -65,10 +60,9 @@ public class GamePlayTests : Play
     {
         Mission(3);
         Run("destroy Enemy", "wait 1");
-        Assert.Equal(("hidden", null, null), (Screen("GamePOP"), Screen("PlayerPrefs.GameCash"), Screen("PlayerPrefs.LevelComplete")));
+        Sees("hidden|(none)|(none)", "GamePOP", "PlayerPrefs.GameCash", "PlayerPrefs.LevelComplete");
         Run("touch TaskPrefrm Player", "wait 1");
-        Assert.Equal(("shown", "50", "100", "1"), (Screen("GamePOP"), Screen("PlayerPrefs.GameCash"), Screen("PlayerPrefs.GameCoins"),
-            Screen("PlayerPrefs.LevelComplete")));
+        Sees("shown|50|100|1", "GamePOP", "PlayerPrefs.GameCash", "PlayerPrefs.GameCoins", "PlayerPrefs.LevelComplete");
     }
 
     [Fact]
@@ -77,8 +71,7 @@ public class GamePlayTests : Play
         Mission(1);
         Run("GamePlayManagar.CutScenecomplete = true", "destroy Enemy", "GamePlayManagar.Replay_Function",
             "GamePlayManagar.CutScenecomplete = true", "destroy Enemy");
-        Assert.Equal(("shown", "100", "100", "1"), (Screen("GamePOP"), Screen("PlayerPrefs.GameCash"), Screen("PlayerPrefs.GameCoins"),
-            Screen("PlayerPrefs.LevelComplete")));
+        Sees("shown|100|100|1", "GamePOP", "PlayerPrefs.GameCash", "PlayerPrefs.GameCoins", "PlayerPrefs.LevelComplete");
     }
 
     [Fact]
@@ -86,12 +79,12 @@ public class GamePlayTests : Play
     {
         Mission(2);
         Run("playercontroller.Damage 500");
-        Assert.Equal(("shown", "hidden", "hidden", 1), (Screen("Cam2"), Screen("GamePlay"), Screen("GameMap"), Logged("ads: ShowAppLovin")));
+        Sees("shown|hidden|hidden", "Cam2", "GamePlay", "GameMap");
+        Assert.Equal(1, Logged("ads: ShowAppLovin"));
         Run("wait 9.9");
-        Assert.Equal("hidden", Screen("GamePOP"));
+        Sees("hidden", "GamePOP");
         Run("wait 0.1");
-        Assert.Equal(("shown", "GameFail", "mission", "0", "0"), (Screen("GamePOP"), Screen("GamePOP_Image.sprite"),
-            Screen("MissionButton.sprite"), Screen("Reward_Text.text"), Screen("Time.timeScale")));
+        Sees("shown|GameFail|mission|0|0", "GamePOP", "GamePOP_Image.sprite", "MissionButton.sprite", "Reward_Text.text", "Time.timeScale");
     }
 
     [Fact]
@@ -99,14 +92,15 @@ public class GamePlayTests : Play
     {
         Mission(2);
         Run("wait 87.1");
-        Assert.Equal(("00 : 00", "shown", "0:5"), (Screen("Timer.text"), Screen("SurvivePOP"), Screen("Time.text")));
+        Sees("00 : 00|shown|0:5", "Timer.text", "SurvivePOP", "Time.text");
         Run("wait 5");
-        Assert.Equal(("0:0", "hidden"), (Screen("Time.text"), Screen("GamePOP")));
+        Sees("0:0|hidden", "Time.text", "GamePOP");
         Run("wait 1");
-        Assert.Equal(("hidden", true, "shown", "GameTimeUp", "0"), (Screen("SurvivePOP"), Timer.instance.Missionfail, Screen("GamePOP"),
-            Screen("GamePOP_Image.sprite"), Screen("Reward_Text.text")));
+        Sees("hidden|shown|GameTimeUp|0", "SurvivePOP", "GamePOP", "GamePOP_Image.sprite", "Reward_Text.text");
+        Assert.True(Timer.instance.Missionfail);
         Run("wait 1");
-        Assert.Equal(("0", 1), (Screen("Time.timeScale"), Logged("ads: ShowAppLovin")));
+        Sees("0", "Time.timeScale");
+        Assert.Equal(1, Logged("ads: ShowAppLovin"));
     }
 
     [Fact]
@@ -114,10 +108,10 @@ public class GamePlayTests : Play
     {
         Mission(2);
         Run("GamePlayManagar.GamePause_Function");
-        Assert.Equal(("shown", "hidden", "hidden", "0", 1), (Screen("GamePause"), Screen("GamePlay"), Screen("GameMap"),
-            Screen("Time.timeScale"), Logged("ads: ShowInterstitial")));
+        Sees("shown|hidden|hidden|0", "GamePause", "GamePlay", "GameMap", "Time.timeScale");
+        Assert.Equal(1, Logged("ads: ShowInterstitial"));
         Run("GamePlayManagar.Resum_Function");
-        Assert.Equal(("hidden", "shown", "shown", "1"), (Screen("GamePause"), Screen("GamePlay"), Screen("GameMap"), Screen("Time.timeScale")));
+        Sees("hidden|shown|shown|1", "GamePause", "GamePlay", "GameMap", "Time.timeScale");
     }
 
     [Fact]
@@ -126,12 +120,15 @@ public class GamePlayTests : Play
         Mission(2);
         var loads = Engine.loads;
         Run("destroy Enemy", "GamePlayManagar.Replay_Function");
-        Assert.Equal(("GamePlay", loads + 1, "1", "hidden"), (Engine.scene, Engine.loads, Screen("Time.timeScale"), Screen("GamePOP")));
+        Sees("1|hidden", "Time.timeScale", "GamePOP");
+        Assert.Equal(("GamePlay", loads + 1), (Engine.scene, Engine.loads));
         Run("GamePlayManagar.MainMenu_Function");
-        Assert.Equal(("MainMenu", "shown"), (Engine.scene, Screen("Splsh")));
+        Sees("shown", "Splsh");
+        Assert.Equal("MainMenu", Engine.scene);
         Mission(2);
         Run("destroy Enemy", "GamePlayManagar.Next_Mission_Function");
-        Assert.Equal(("MainMenu", "shown", "hidden", "false"), (Engine.scene, Screen("Level_Selection"), Screen("Splsh"), Screen("PlayerPrefs.nextlevel")));
+        Sees("shown|hidden|false", "Level_Selection", "Splsh", "PlayerPrefs.nextlevel");
+        Assert.Equal("MainMenu", Engine.scene);
     }
 
     [Fact]
@@ -139,16 +136,16 @@ public class GamePlayTests : Play
     {
         Mission(2);
         Run("GamePlayManagar.Next_Previous next");
-        Assert.Equal(("shown", "hidden"), (Screen("weapon_2nd"), Screen("weapon_1st")));
+        Sees("shown|hidden", "weapon_2nd", "weapon_1st");
         Run("GamePlayManagar.Next_Previous previous");
-        Assert.Equal(("hidden", "shown"), (Screen("weapon_2nd"), Screen("weapon_1st")));
+        Sees("hidden|shown", "weapon_2nd", "weapon_1st");
         Obj("weaponStore").SetActive(true);
         Run("GamePlayManagar.Next_Previous next", "GamePlayManagar.Next_Previous back");
-        Assert.Equal(("hidden", "shown", "hidden"), (Screen("weapon_2nd"), Screen("weapon_1st"), Screen("weaponStore")));
+        Sees("hidden|shown|hidden", "weapon_2nd", "weapon_1st", "weaponStore");
         Run("GamePlayManagar.CoinCash_Shop coinshop", "GamePlayManagar.CoinCash_Shop cashshop");
-        Assert.Equal(("shown", "shown", "0"), (Screen("CoinShop"), Screen("CashShop"), Screen("Time.timeScale")));
+        Sees("shown|shown|0", "CoinShop", "CashShop", "Time.timeScale");
         Run("GamePlayManagar.CoinCash_Shop back");
-        Assert.Equal(("hidden", "hidden", "1"), (Screen("CoinShop"), Screen("CashShop"), Screen("Time.timeScale")));
+        Sees("hidden|hidden|1", "CoinShop", "CashShop", "Time.timeScale");
     }
 
     [Fact]
@@ -156,9 +153,9 @@ public class GamePlayTests : Play
     {
         Mission(2);
         Run("GamePlayManagar.Gun_ChangeON");
-        Assert.Equal(("shown", "0"), (Screen("GunChanger"), Screen("Time.timeScale")));
+        Sees("shown|0", "GunChanger", "Time.timeScale");
         Run("GamePlayManagar.Gun_ChangeOFF");
-        Assert.Equal(("hidden", "1"), (Screen("GunChanger"), Screen("Time.timeScale")));
+        Sees("hidden|1", "GunChanger", "Time.timeScale");
     }
 
     [Fact]
@@ -166,7 +163,8 @@ public class GamePlayTests : Play
     {
         Mission(2);
         Run("GamePlayManagar.WatchVideo");
-        Assert.Equal((1, "0"), (Logged("ads: ShowRewardedVideoForHealth"), Screen("CoinText.text")));
+        Sees("0", "CoinText.text");
+        Assert.Equal(1, Logged("ads: ShowRewardedVideoForHealth"));
     }
 
     [Fact]
@@ -174,11 +172,9 @@ public class GamePlayTests : Play
     {
         Mission(5);
         Run("GamePlayManagar.Hide_Control");
-        Assert.Equal(("hidden", "hidden", "hidden", "hidden"), (Screen("Player_JoyStick"), Screen("GunChangeButton"), Screen("PlayerSit"),
-            Screen("PlayerStand")));
+        Sees("hidden|hidden|hidden|hidden", "Player_JoyStick", "GunChangeButton", "PlayerSit", "PlayerStand");
         Run("GamePlayManagar.Show_Control");
-        Assert.Equal(("shown", "shown", "shown", "shown"), (Screen("Player_JoyStick"), Screen("GunChangeButton"), Screen("PlayerSit"),
-            Screen("PlayerStand")));
+        Sees("shown|shown|shown|shown", "Player_JoyStick", "GunChangeButton", "PlayerSit", "PlayerStand");
         var player = Obj("Player").transform;
         Run("playercontroller.Move_ver -1", "wait 1");
         Assert.Equal(-5.1f, player.position.z, 3);
@@ -187,7 +183,7 @@ public class GamePlayTests : Play
         Run("GamePlayManagar.MainMenu_Function");
         Mission(2);
         Run("GamePlayManagar.Hide_Control");
-        Assert.Equal(("hidden", "shown"), (Screen("Player_JoyStick"), Screen("GunChangeButton")));
+        Sees("hidden|shown", "Player_JoyStick", "GunChangeButton");
     }
 
     [Fact]
@@ -196,11 +192,11 @@ public class GamePlayTests : Play
         PlayerPrefs.SetString("gunGet1", "true");
         Run("MainMenu.Next_Function");
         Mission(2);
-        Assert.Equal(("shown", "hidden", "hidden"), (Screen("Guns1"), Screen("Guns0"), Screen("MiniGun")));
+        Sees("shown|hidden|hidden", "Guns1", "Guns0", "MiniGun");
         Run("weaponselector.Mini_gun");
-        Assert.Equal(("hidden", "shown"), (Screen("Guns1"), Screen("MiniGun")));
+        Sees("hidden|shown", "Guns1", "MiniGun");
         Run("weaponselector.Mini_gun");
-        Assert.Equal(("shown", "hidden"), (Screen("Guns1"), Screen("MiniGun")));
+        Sees("shown|hidden", "Guns1", "MiniGun");
     }
 
     [Fact]
@@ -211,7 +207,8 @@ public class GamePlayTests : Play
         var player = Obj("Player").transform;
         Run("playercontroller.Move_hor 1", "touch TaskPrefrm Player");
         var x = player.position.x;
-        Assert.Equal(("shown", null, true), (Screen("Cam2"), Screen("TaskPrefrm"), TaskPrefrm.instance.taskdon));
+        Sees("shown|(none)", "Cam2", "TaskPrefrm");
+        Assert.True(TaskPrefrm.instance.taskdon);
         Assert.Equal(new Vector3(5, 0, -20), Obj("DumyPlayer1(Clone)").transform.position);
         Run("wait 1");
         Assert.Equal(x, player.position.x);
@@ -226,9 +223,9 @@ public class GamePlayTests : Play
     {
         Mission(8);
         Run("destroy Enemy", "wait 1");
-        Assert.Equal("hidden", Screen("GamePOP"));
+        Sees("hidden", "GamePOP");
         Run("touch crate Player");
-        Assert.Equal(("shown", "GameComplete"), (Screen("GamePOP"), Screen("GamePOP_Image.sprite")));
+        Sees("shown|GameComplete", "GamePOP", "GamePOP_Image.sprite");
     }
 
     [Fact]
@@ -261,16 +258,17 @@ public class GamePlayTests : Play
     {
         Mission(2);
         Run("Helicopter.TakeDamage_Helicopter 4");
-        Assert.Equal(("shown", "hidden", 6f), (Screen("Gun"), Screen("fire_on"), Helicopter.instance.cur_EnemyHealth));
+        Sees("shown|hidden", "Gun", "fire_on");
+        Assert.Equal(6f, Helicopter.instance.cur_EnemyHealth);
         Run("Helicopter.TakeDamage_Helicopter 6");
-        Assert.Equal((null, "shown"), (Screen("Gun"), Screen("fire_on")));
+        Sees("(none)|shown", "Gun", "fire_on");
         Assert.False(Obj("Helicopter").GetComponent<SplineController>().enabled || Obj("Animater").GetComponent<Animator>().enabled);
         Run("wait 4.9");
-        Assert.Equal("shown", Screen("Helicopter"));
+        Sees("shown", "Helicopter");
         Run("wait 0.1");
-        Assert.Null(Screen("Helicopter"));
+        Sees("(none)", "Helicopter");
         Run("GamePlayManagar.Replay_Function", "touch Helicopter point2");
-        Assert.Null(Screen("Helicopter"));
+        Sees("(none)", "Helicopter");
     }
 
     [Fact]
@@ -279,7 +277,7 @@ public class GamePlayTests : Play
         Mission(5);
         var jeep = Obj("Jeep").transform;
         Run("touch JeepAI Player");
-        Assert.Equal(("hidden", "hidden", "shown", "hidden"), (Screen("Player_JoyStick"), Screen("Jeep_Gun"), Screen("MiniGun"), Screen("Guns0")));
+        Sees("hidden|hidden|shown|hidden", "Player_JoyStick", "Jeep_Gun", "MiniGun", "Guns0");
         Run("wait 2");
         Assert.InRange(jeep.position.z, 2, 3);
         Assert.Equal(jeep.position.z, Obj("Player").transform.position.z, 3);
@@ -287,7 +285,8 @@ public class GamePlayTests : Play
         Run("touch JeepAI jeep");
         var stop = jeep.position;
         Run("wait 1");
-        Assert.Equal((stop, "shown", "hidden", "shown"), (jeep.position, Screen("Player_JoyStick"), Screen("MiniGun"), Screen("Guns0")));
+        Sees("shown|hidden|shown", "Player_JoyStick", "MiniGun", "Guns0");
+        Assert.Equal(stop, jeep.position);
     }
 
     [Fact]
@@ -301,7 +300,7 @@ public class GamePlayTests : Play
         Assert.Equal(7.7f, JeepAttack.instance.speed);
         Assert.InRange(jeep.position.z, 7, 8);
         Run("touch JeepAI jeep");
-        Assert.Null(Screen("Jeep"));
+        Sees("(none)", "Jeep");
     }
 
     [Fact]
@@ -309,12 +308,12 @@ public class GamePlayTests : Play
     {
         Mission(14);
         Run("wait 1.9");
-        Assert.Equal("shown", Screen("speed_Cahnge1"));
+        Sees("shown", "speed_Cahnge1");
         Run("wait 0.1");
-        Assert.Equal("hidden", Screen("speed_Cahnge1"));
+        Sees("hidden", "speed_Cahnge1");
         Run("touch TrainSpeed enemytrain");
         Assert.Equal((10f, 9.5f), (Obj("EnemyTrain").GetComponent<SplineController>().Speed, Obj("PlayerTrain").GetComponent<SplineController>().Speed));
-        Assert.Equal(("shown", "hidden"), (Screen("speed_Cahnge1"), Screen("TrainSpeed")));
+        Sees("shown|hidden", "speed_Cahnge1", "TrainSpeed");
     }
 
     [Fact]
@@ -323,12 +322,13 @@ public class GamePlayTests : Play
         Mission(2);
         for (var i = 0; i < 14; i++) new GameObject("enemy") { tag = "Enemy" };
         Run("wait 0.02");
-        Assert.Equal("shown", Screen("warnText"));
+        Sees("shown", "warnText");
         new GameObject("enemy") { tag = "Enemy" };
         Run("wait 0.02");
-        Assert.Equal("hidden", Screen("warnText"));
+        Sees("hidden", "warnText");
         Run("touch Train_Jump Player");
-        Assert.Equal((true, "shown"), (playercontroller.instance.Playerdie, Screen("Cam2")));
+        Sees("shown", "Cam2");
+        Assert.True(playercontroller.instance.Playerdie);
     }
 
     [Fact]

@@ -6,29 +6,31 @@ public class MenuTests : Play
     [Fact]
     public void M1_MenuStartResetsChoicesShowsGunZeroAndHidesTheSplash()
     {
-        Assert.Equal(("1", "1", "true", "0"), (Screen("PlayerPrefs.LevelNumber"), Screen("PlayerPrefs.selectedcharacter"),
-            Screen("PlayerPrefs.gunGet0"), Screen("PlayerPrefs.Weaponselect")));
-        Assert.Equal(("0", "0", "Pistol", "0", "0"), (Screen("Game_Coins.text"), Screen("Game_cash.text"), Screen("Gun_name.text"),
-            Screen("Gun_coins.text"), Screen("Gun_Cash.text")));
-        Assert.Equal(("True", "False"), (Screen("LevelSelection_Button0.interactable"), Screen("LevelSelection_Button1.interactable")));
+        Sees("1|1|true|0", "PlayerPrefs.LevelNumber", "PlayerPrefs.selectedcharacter", "PlayerPrefs.gunGet0", "PlayerPrefs.Weaponselect");
+        Sees("0|0|Pistol|0|0", "Game_Coins.text", "Game_cash.text", "Gun_name.text", "Gun_coins.text", "Gun_Cash.text");
+        Sees("True|False", "LevelSelection_Button0.interactable", "LevelSelection_Button1.interactable");
         Assert.Equal(1, Logged("ads: HideBanner"));
         Run("wait 1.9");
-        Assert.Equal("shown", Screen("Splsh"));
+        Sees("shown", "Splsh");
         Run("wait 0.1");
-        Assert.Equal("hidden", Screen("Splsh"));
+        Sees("hidden", "Splsh");
     }
 
     [Fact]
     public void M2_MainMenuButtons()
     {
         Run("MainMenu.MainMenu_Function play");
-        Assert.Equal(("hidden", "shown", 1), (Screen("Main_Menu"), Screen("characterPop"), Logged("ads: ShowAppLovin")));
+        Sees("hidden|shown", "Main_Menu", "characterPop");
+        Assert.Equal(1, Logged("ads: ShowAppLovin"));
         Run("MainMenu.MainMenu_Function store", "MainMenu.MainMenu_Function more", "MainMenu.MainMenu_Function rateus");
-        Assert.Equal(("shown", 1, 1), (Screen("Guns_Store"), Logged("ads: MoreApps"), Logged("ads: RateUs")));
+        Sees("shown", "Guns_Store");
+        Assert.Equal((1, 1), (Logged("ads: MoreApps"), Logged("ads: RateUs")));
         Run("MainMenu.MainMenu_Function exit");
-        Assert.Equal(("shown", 1), (Screen("Exit_game"), Logged("ads: ShowChartBoost")));
+        Sees("shown", "Exit_game");
+        Assert.Equal(1, Logged("ads: ShowChartBoost"));
         Run("MainMenu.Exit_Function no");
-        Assert.Equal(("hidden", false), (Screen("Exit_game"), Engine.quit));
+        Sees("hidden", "Exit_game");
+        Assert.False(Engine.quit);
         Run("MainMenu.Exit_Function yes");
         Assert.True(Engine.quit);
     }
@@ -37,19 +39,17 @@ public class MenuTests : Play
     public void M3_CharacterChoice()
     {
         Run("MainMenu.MainMenu_Function play", "MainMenu.character_selection girl");
-        Assert.Equal(("GirlSprite", "GirlDetailSprite", "2"), (Screen("player.sprite"), Screen("playerDetail.sprite"),
-            Screen("PlayerPrefs.selectedcharacter")));
+        Sees("GirlSprite|GirlDetailSprite|2", "player.sprite", "playerDetail.sprite", "PlayerPrefs.selectedcharacter");
         Run("MainMenu.character_selection boy");
-        Assert.Equal(("BoySprite", "BoyDetailSprite", "1"), (Screen("player.sprite"), Screen("playerDetail.sprite"),
-            Screen("PlayerPrefs.selectedcharacter")));
+        Sees("BoySprite|BoyDetailSprite|1", "player.sprite", "playerDetail.sprite", "PlayerPrefs.selectedcharacter");
         Run("MainMenu.character_selection select");
-        Assert.Equal(("hidden", "shown"), (Screen("characterPop"), Screen("Guns_Selection")));
+        Sees("hidden|shown", "characterPop", "Guns_Selection");
         Run("MainMenu.Weaponselection_function back", "MainMenu.character_selection store");
-        Assert.Equal(("hidden", "shown"), (Screen("characterPop"), Screen("Guns_Store")));
+        Sees("hidden|shown", "characterPop", "Guns_Store");
         foreach (var button in new[] { "home", "back" })
         {
             Run("MainMenu.MainMenu_Function play", "MainMenu.character_selection " + button);
-            Assert.Equal(("hidden", "shown"), (Screen("characterPop"), Screen("Main_Menu")));
+            Sees("hidden|shown", "characterPop", "Main_Menu");
         }
     }
 
@@ -57,11 +57,12 @@ public class MenuTests : Play
     public void M4_WeaponSelection()
     {
         Run("MainMenu.MainMenu_Function play", "MainMenu.character_selection select", "MainMenu.Weaponselection_function play");
-        Assert.Equal(("hidden", "shown", 1), (Screen("Guns_Selection"), Screen("Level_Selection"), Logged("ads: ShowChartBoost")));
+        Sees("hidden|shown", "Guns_Selection", "Level_Selection");
+        Assert.Equal(1, Logged("ads: ShowChartBoost"));
         Run("MainMenu.Mission_function back", "MainMenu.Weaponselection_function store");
-        Assert.Equal(("hidden", "shown"), (Screen("Guns_Selection"), Screen("Guns_Store")));
+        Sees("hidden|shown", "Guns_Selection", "Guns_Store");
         Run("MainMenu.Weaponselection_function back");
-        Assert.Equal("shown", Screen("characterPop"));
+        Sees("shown", "characterPop");
     }
 
     [Fact]
@@ -69,18 +70,16 @@ public class MenuTests : Play
     {
         PlayerPrefs.SetString("gunGet4", "true");
         Run("MainMenu.Previous_Function");
-        Assert.Equal(("Pistol", "guns_Sprite0", "gunchild_Sprite0"), (Screen("Gun_name.text"), Screen("gun_image.sprite"), Screen("gun_1child.sprite")));
+        Sees("Pistol|guns_Sprite0|gunchild_Sprite0", "Gun_name.text", "gun_image.sprite", "gun_1child.sprite");
         Run("MainMenu.Next_Function", "MainMenu.Next_Function", "MainMenu.Next_Function");
-        Assert.Equal(("Shotgun", "300", "150", "gunInfo_Sprite3"), (Screen("Gun_name.text"), Screen("Gun_coins.text"), Screen("Gun_Cash.text"),
-            Screen("gun_info.sprite")));
-        Assert.Equal(("gunchild_Sprite3", "gunchild_Sprite4", "gunchild_Sprite5"), (Screen("gun_1child.sprite"), Screen("gun_2child.sprite"),
-            Screen("gun_3child.sprite")));
-        Assert.Equal(("shown", "hidden", "hidden", "shown"), (Screen("Child_Lock0"), Screen("Equiped0"), Screen("Child_Lock1"), Screen("Equiped1")));
-        Assert.Equal(("shown", "shown", "hidden", "0"), (Screen("GunLock"), Screen("priceGun"), Screen("PlayButton"), Screen("PlayerPrefs.Weaponselect")));
+        Sees("Shotgun|300|150|gunInfo_Sprite3", "Gun_name.text", "Gun_coins.text", "Gun_Cash.text", "gun_info.sprite");
+        Sees("gunchild_Sprite3|gunchild_Sprite4|gunchild_Sprite5", "gun_1child.sprite", "gun_2child.sprite", "gun_3child.sprite");
+        Sees("shown|hidden|hidden|shown", "Child_Lock0", "Equiped0", "Child_Lock1", "Equiped1");
+        Sees("shown|shown|hidden|0", "GunLock", "priceGun", "PlayButton", "PlayerPrefs.Weaponselect");
         Run("MainMenu.Next_Function");
-        Assert.Equal(("hidden", "shown", "4"), (Screen("GunLock"), Screen("PlayButton"), Screen("PlayerPrefs.Weaponselect")));
+        Sees("hidden|shown|4", "GunLock", "PlayButton", "PlayerPrefs.Weaponselect");
         for (var i = 0; i < 10; i++) Run("MainMenu.Next_Function");
-        Assert.Equal(("Minigun", "gunchild_Sprite9", "gunchild_Sprite11"), (Screen("Gun_name.text"), Screen("gun_1child.sprite"), Screen("gun_3child.sprite")));
+        Sees("Minigun|gunchild_Sprite9|gunchild_Sprite11", "Gun_name.text", "gun_1child.sprite", "gun_3child.sprite");
     }
 
     [Fact]
@@ -89,31 +88,31 @@ public class MenuTests : Play
         Mission(2);
         Run("destroy Enemy", "GamePlayManagar.MainMenu_Function", "MainMenu.Next_Function", "MainMenu.Next_Function",
             "MainMenu.MainMenu_Function play", "MainMenu.character_selection select", "MainMenu.BuyGuns_Function");
-        Assert.Equal(("100", "50", "", "shown", "hidden"), (Screen("PlayerPrefs.GameCoins"), Screen("PlayerPrefs.GameCash"),
-            PlayerPrefs.GetString("gunGet2"), Screen("Guns_Store"), Screen("Guns_Selection")));
+        Sees("100|50|shown|hidden", "PlayerPrefs.GameCoins", "PlayerPrefs.GameCash", "Guns_Store", "Guns_Selection");
+        Assert.Equal("", PlayerPrefs.GetString("gunGet2"));
         Run("MainMenu.Previous_Function", "MainMenu.BuyGuns_Function");
-        Assert.Equal(("0", "0", "true", "1"), (Screen("PlayerPrefs.GameCoins"), Screen("PlayerPrefs.GameCash"),
-            Screen("PlayerPrefs.gunGet1"), Screen("PlayerPrefs.Weaponselect")));
-        Assert.Equal(("hidden", "shown", "0", "0"), (Screen("GunLock"), Screen("PlayButton"), Screen("Game_Coins.text"), Screen("Game_cash.text")));
+        Sees("0|0|true|1", "PlayerPrefs.GameCoins", "PlayerPrefs.GameCash", "PlayerPrefs.gunGet1", "PlayerPrefs.Weaponselect");
+        Sees("hidden|shown|0|0", "GunLock", "PlayButton", "Game_Coins.text", "Game_cash.text");
     }
 
     [Fact]
     public void M7_LevelSelection()
     {
         Run("MainMenu.LeveSelection_Function 4");
-        Assert.Equal(("LevelSelection_Sprite3", "4"), (Screen("Level_info.sprite"), Screen("PlayerPrefs.LevelNumber")));
+        Sees("LevelSelection_Sprite3|4", "Level_info.sprite", "PlayerPrefs.LevelNumber");
         Run("MainMenu.Mission_function back");
-        Assert.Equal(("hidden", "shown"), (Screen("Level_Selection"), Screen("Guns_Selection")));
+        Sees("hidden|shown", "Level_Selection", "Guns_Selection");
         Run("MainMenu.Mission_function store");
-        Assert.Equal("shown", Screen("Guns_Store"));
+        Sees("shown", "Guns_Store");
         Run("MainMenu.Mission_function mission");
-        Assert.Equal(("GamePlay", 1, "4"), (Engine.scene, Logged("ads: ShowUnityAd"), Screen("LevelNumber.text")));
+        Sees("4", "LevelNumber.text");
+        Assert.Equal(("GamePlay", 1), (Engine.scene, Logged("ads: ShowUnityAd")));
     }
 
     [Fact]
     public void M8_TheMapSlidesTowardTheChosenLevel()
     {
-        var map = Find<ImageMove>().transform;
+        var map = Obj("LevelMap").transform;
         Run("ImageMove.changePostion 3");
         Assert.Equal(10, map.position.x, 3);
         Run("wait 1");
@@ -127,15 +126,15 @@ public class MenuTests : Play
         foreach (var (button, shop) in new[] { ("cash", "CashShop"), ("coins", "CoinShop"), ("weapon", "WeaponShop") })
         {
             Run("InAppStore.Get_MainStore " + button);
-            Assert.Equal(("shown", "hidden"), (Screen(shop), Screen("Store")));
+            Sees("shown|hidden", shop, "Store");
             Run("InAppStore.Get_MainStore back");
-            Assert.Equal(("hidden", "shown"), (Screen(shop), Screen("Store")));
+            Sees("hidden|shown", shop, "Store");
         }
         Run("InAppStore.Get_MainStore next");
-        Assert.Equal(("shown", "hidden"), (Screen("weapon_2nd"), Screen("weapon_1st")));
+        Sees("shown|hidden", "weapon_2nd", "weapon_1st");
         Run("InAppStore.Get_MainStore previous", "InAppStore.Get_MainStore nothing");
-        Assert.Equal(("hidden", "shown"), (Screen("weapon_2nd"), Screen("weapon_1st")));
+        Sees("hidden|shown", "weapon_2nd", "weapon_1st");
         Run("InAppStore.Get_MainStore weapon", "InAppStore.Get_MainStore home");
-        Assert.Equal(("hidden", "shown", "shown", "hidden"), (Screen("Guns_Store"), Screen("Main_Menu"), Screen("Store"), Screen("WeaponShop")));
+        Sees("hidden|shown|shown|hidden", "Guns_Store", "Main_Menu", "Store", "WeaponShop");
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -34,12 +33,15 @@ public abstract class Play
     /// <summary>Chooses the level in the menu and loads the GamePlay scene.</summary>
     protected static void Mission(int level) => Run("MainMenu.LeveSelection_Function " + level, "MainMenu.Mission_function mission");
 
-    protected static string Screen(string key) => Commands.Screen().GetValueOrDefault(key);
-
-    protected static T Find<T>() where T : class => Engine.objects.Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null);
+    /// <summary>What the screen shows under these keys, joined by "|"; "(none)" where nothing is.</summary>
+    protected static void Sees(string expected, params string[] keys)
+    {
+        var screen = Commands.Screen();
+        Assert.Equal(expected, string.Join("|", keys.Select(key => screen.GetValueOrDefault(key) ?? "(none)")));
+    }
 
     protected static GameObject Obj(string name) => Engine.objects.First(g => g.name == name);
 
     /// <summary>How often the log holds this line since the test began.</summary>
-    protected int Logged(string line) => Regex.Matches(log.ToString(), "^" + Regex.Escape(line) + "$", RegexOptions.Multiline).Count;
+    protected int Logged(string line) => log.ToString().Split('\n').Count(logged => logged == line);
 }
