@@ -6,8 +6,7 @@ using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
-// The start: loads the MainMenu scene, then takes one command a line, runs the frames and prints what
-// changed on screen. README.md lists the commands.
+// The start: loads MainMenu, then runs one command a line (README.md lists them) and prints what changed.
 Commands.Start().ForEach(Console.WriteLine);
 string line;
 while (!Engine.quit && (line = Console.ReadLine()) != null && line.Trim() != "quit")

@@ -82,10 +82,8 @@ public static class Scenes
         timer.LevelTime = new[] { 1, 1, 1, 2, 2, 2, 2, 2, 3, 3, 3, 3, 3, 4, 4 };
         Component<Text>("Timer");
 
-        Script<GunAI>("Turret", "Enemy").muzzlejet = Obj("muzzlejet");
-        Script<GunAI_2>("Turret2", "Enemy").muzzlejet = Obj("muzzlejet2");
-        Component<ParticleSystem>("muzzlejet");
-        Component<ParticleSystem>("muzzlejet2");
+        Script<GunAI>("Turret", "Enemy").muzzlejet = Component<ParticleSystem>("muzzlejet").gameObject;
+        Script<GunAI_2>("Turret2", "Enemy").muzzlejet = Component<ParticleSystem>("muzzlejet2").gameObject;
         Obj("Turret").transform.position = new Vector3(0, 0, 10);
         Obj("Turret2").transform.position = new Vector3(10, 0, 0);
         Obj("Helicopter", "Enemy").transform.position = new Vector3(0, 20, 0);
@@ -102,8 +100,11 @@ public static class Scenes
         Script<crate>("crate");
 
         var group = Script<WaypointGroup>("Waypoints");
-        foreach (var z in new[] { 5, 10, 100 }) Obj("Waypoint" + z).transform.parent = group.transform;
-        foreach (var z in new[] { 5, 10, 100 }) Obj("Waypoint" + z).transform.position = new Vector3(20, 0, z);
+        foreach (var z in new[] { 5, 10, 100 })
+        {
+            Obj("Waypoint" + z).transform.position = new Vector3(20, 0, z);
+            Obj("Waypoint" + z).transform.parent = group.transform;
+        }
         Obj("Jeep").transform.position = new Vector3(20, 0, 0);
         Component<BoxCollider>("Jeep");
         var jeep = Script<JeepAI>("Jeep");

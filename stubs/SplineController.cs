@@ -3,20 +3,19 @@
 // speed given.
 using UnityEngine;
 
-namespace FluffyUnderware.Curvy.Controllers
+namespace FluffyUnderware.Curvy.Controllers;
+
+public class SplineController : MonoBehaviour
 {
-    public class SplineController : MonoBehaviour
+    public float Speed;
+
+    public void SpeedInput(float speed)
     {
-        public float Speed;
+        Speed = speed;
+    }
 
-        public void SpeedInput(float speed)
-        {
-            Speed = speed;
-        }
-
-        void Update()
-        {
-            transform.position += transform.rotation * Vector3.forward * Speed * Time.deltaTime;
-        }
+    void Update()
+    {
+        transform.position += transform.rotation * Vector3.forward * Speed * Time.deltaTime;
     }
 }
