@@ -1,5 +1,4 @@
-// Stand-in for Unity's UI (UnityEngine.UI): the Text, Image and Button that the scripts set. It is not
-// Unity: it is written from the scripts that call it.
+// Stand-in for Unity's UI: the Text, Image and Button that the scripts set, written from their calls.
 namespace UnityEngine.UI;
 
 public class Text : Component

@@ -1,6 +1,5 @@
-// Stand-in for the Unity engine (UnityEngine; the UI is in UnityEngine.UI.cs): a plain replacement with only the
-// members that the scripts call, doing that work small, plus Engine, the host's frame loop. It is not
-// Unity: it is written from the scripts that call it.
+// Stand-in for the Unity engine (its UI is in UnityEngine.UI.cs): only the members that the scripts
+// call, doing that work small, plus Engine, the host's frame loop. Written from the callers, not Unity.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -8,10 +8,7 @@ using Xunit;
 // The stand-in's scene, Time and PlayerPrefs are shared, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>
-/// Each test starts the program as a player does, on a fresh install: the MainMenu scene, loaded
-/// by the example's Commands, with what the ads stand-in is asked kept in a log.
-/// </summary>
+/// <summary>Each test starts the program fresh, through the example's Commands, logging its output.</summary>
 public abstract class Play
 {
     readonly StringWriter log = new StringWriter();
