@@ -6,21 +6,16 @@ using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
-// The start: loads MainMenu, then runs one command a line (README.md lists them) and prints what changed.
+// The start: loads MainMenu, then runs one command a line and prints what changed.
 Commands.Start().ForEach(Console.WriteLine);
 string line;
-while (!Engine.quit && (line = Console.ReadLine()) != null && line.Trim() != "quit")
-{
-    Commands.Run(line).ForEach(Console.WriteLine);
-}
+while (!Engine.quit && (line = Console.ReadLine()) != null) Commands.Run(line).ForEach(Console.WriteLine);
 
-/// <summary>
-/// The host's part of a run: a player's presses and touches, the frames, and what the screen shows.
-/// </summary>
 public static class Commands
 {
     public static List<string> Start()
     {
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         Scenes.Register();
         return Watch(() => Engine.Load("MainMenu"));
     }
@@ -37,10 +32,9 @@ public static class Commands
         });
     }
 
-    /// <summary>What the screen shows: objects shown or hidden, texts, sprites, buttons, time and PlayerPrefs.</summary>
     public static Dictionary<string, string> Screen()
     {
-        var shown = new Dictionary<string, string> { ["Time.timeScale"] = Time.timeScale.ToString(CultureInfo.InvariantCulture) };
+        var shown = new Dictionary<string, string> { ["Time.timeScale"] = Time.timeScale.ToString() };
         foreach (var g in Engine.objects)
         {
             shown[g.name] = g.activeInHierarchy ? "shown" : "hidden";
@@ -52,7 +46,7 @@ public static class Commands
         return shown;
     }
 
-    /// <summary>Runs the action and lists the changes; a newly loaded scene runs its first frame too.</summary>
+    /// <summary>Lists the changes; a newly loaded scene runs its first frame too.</summary>
     static List<string> Watch(Action act)
     {
         var loads = Engine.loads;
@@ -74,7 +68,6 @@ public static class Commands
         return lines;
     }
 
-    /// <summary>Carries out one command and says how many frames follow it.</summary>
     static int Do(string[] words)
     {
         switch (words.FirstOrDefault())
@@ -82,7 +75,7 @@ public static class Commands
             case null:
                 return 1;
             case "wait":
-                return (int)Math.Round(float.Parse(words[1], CultureInfo.InvariantCulture) * 50);
+                return (int)Math.Round(float.Parse(words[1]) * 50);
             case "destroy":
                 foreach (var g in GameObject.FindGameObjectsWithTag(words[1])) UnityEngine.Object.Destroy(g);
                 return 2;
@@ -97,22 +90,20 @@ public static class Commands
         if (words.Length == 3 && words[1] == "=")
         {
             var field = script.GetType().GetField(member) ?? throw new ArgumentException("no field " + member);
-            field.SetValue(script, Convert.ChangeType(words[2], field.FieldType, CultureInfo.InvariantCulture));
+            field.SetValue(script, Convert.ChangeType(words[2], field.FieldType));
             return 1;
         }
         var method = script.GetType().GetMethod(member, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
             ?? throw new ArgumentException("no method " + member);
-        var args = method.GetParameters().Select((p, i) => Convert.ChangeType(words[i + 1], p.ParameterType, CultureInfo.InvariantCulture));
+        var args = method.GetParameters().Select((p, i) => Convert.ChangeType(words[i + 1], p.ParameterType));
         Engine.Call(script, member, args.ToArray());
         return 1;
     }
 
-    /// <summary>The scene's script of that type, an active one first.</summary>
     static MonoBehaviour Script(string type) =>
-        Engine.objects.OrderBy(g => !g.activeInHierarchy).Select(g => g.GetComponent(type)).OfType<MonoBehaviour>().FirstOrDefault()
+        Engine.objects.Select(g => g.GetComponent(type)).OfType<MonoBehaviour>().FirstOrDefault()
             ?? throw new ArgumentException("no " + type + " in this scene");
 
-    /// <summary>The collider of the object tagged so, or a bare one where none is.</summary>
     static Collider Collider(string tag)
     {
         var collider = GameObject.FindGameObjectWithTag(tag)?.GetComponent<Collider>();

@@ -5,26 +5,20 @@ using FluffyUnderware.Curvy.Controllers;
 using UnityEngine;
 using UnityEngine.UI;
 
-/// <summary>
-/// The two scenes, built in code as Unity would load them: the scripts on their objects, every object,
-/// text, image, sprite and button that a public field names filled by a blank placeholder named after
-/// the field (one object per name), and the values an inspector would hold.
-/// </summary>
+/// <summary>The two scenes, built as Unity would load them, with a placeholder for each named field.</summary>
 public static class Scenes
 {
-    /// <summary>Placeholders that start hidden; the rest start shown.</summary>
     static readonly string[] hidden =
     {
         "Guns_Selection", "Level_Selection", "Guns_Store", "Exit_game", "characterPop", "Loading", "CashShop", "CoinShop",
         "WeaponShop", "weapon_2nd", "GunChanger", "weaponStore", "GamePOP", "GamePause", "Cam2", "fire_on", "SurvivePOP",
     };
 
-    /// <summary>The lengths of the arrays that the inspector fills.</summary>
-    static readonly Dictionary<string, int> sizes = new Dictionary<string, int>
+    // The inspector's array lengths; the rest hold the 12 guns.
+    static readonly Dictionary<string, int> sizes = new()
     {
-        ["Child_Lock"] = 3, ["Equiped"] = 3, ["guns_Sprite"] = 12, ["gunInfo_Sprite"] = 12, ["gunchild_Sprite"] = 12,
-        ["LevelSelection_Sprite"] = 15, ["LevelSelection_Button"] = 16, ["DumyPlayer"] = 2, ["spawnPoints_dumy"] = 2,
-        ["Guns_button"] = 11, ["Gunslock"] = 12, ["Objective"] = 15, ["Guns"] = 12,
+        ["Child_Lock"] = 3, ["Equiped"] = 3, ["LevelSelection_Sprite"] = 15, ["LevelSelection_Button"] = 16,
+        ["DumyPlayer"] = 2, ["spawnPoints_dumy"] = 2, ["Guns_button"] = 11, ["Objective"] = 15,
     };
 
     static Dictionary<string, GameObject> placed;
@@ -37,7 +31,7 @@ public static class Scenes
 
     static void BuildMainMenu()
     {
-        placed = new Dictionary<string, GameObject>();
+        placed = new();
         var menu = Script<MainMenu>("MainMenu");
         menu.Guns_names = new[] { "Pistol", "Revolver", "Uzi", "Shotgun", "MP5", "AK47", "M4", "Scar", "Sniper", "Rocket", "Laser", "Minigun" };
         menu.Price = Enumerable.Range(0, 12).Select(i => i * 100).ToArray();
@@ -61,7 +55,7 @@ public static class Scenes
 
     static void BuildGamePlay()
     {
-        placed = new Dictionary<string, GameObject>();
+        placed = new();
         var popup = Script<SurviveMission>("SurvivePOP");
         Fill(popup);
         popup.Time.transform.parent = popup.transform;
@@ -105,7 +99,6 @@ public static class Scenes
             Obj("Waypoint" + z).transform.position = new Vector3(20, 0, z);
             Obj("Waypoint" + z).transform.parent = group.transform;
         }
-        Obj("Jeep").transform.position = new Vector3(20, 0, 0);
         Component<BoxCollider>("Jeep");
         var jeep = Script<JeepAI>("Jeep");
         jeep.jeep = Component<CharacterController>("Jeep");
@@ -114,11 +107,8 @@ public static class Scenes
         jeep.rotationSpeed = 5;
         jeep.tyer_speed = 200;
         Fill(jeep);
-        foreach (var part in new[] { "Player_postion", "Tyer1", "Tyer2", "Tyer3", "Tyer4" })
-        {
-            Obj(part).transform.position = new Vector3(20, 0, 0);
-            Obj(part).transform.parent = jeep.transform;
-        }
+        foreach (var part in new[] { "Player_postion", "Tyer1", "Tyer2", "Tyer3", "Tyer4" }) Obj(part).transform.parent = jeep.transform;
+        jeep.transform.position = new Vector3(20, 0, 0);
         Script<JeepAttack>("JeepAttack");
 
         var train = Obj("PlayerTrain", "playertrain");
@@ -134,7 +124,6 @@ public static class Scenes
         Fill(Script<Train_Jump>("Train_Jump"));
     }
 
-    /// <summary>The scene's object of that name, made on first use.</summary>
     static GameObject Obj(string name, string tag = "Untagged")
     {
         if (!placed.TryGetValue(name, out var g))
@@ -147,7 +136,7 @@ public static class Scenes
 
     static T Component<T>(string name) where T : Component, new() => Obj(name).GetComponent<T>() ?? Obj(name).AddComponent<T>();
 
-    /// <summary>A script on the named object, with the AudioSource that its button clicks play.</summary>
+    /// <summary>A script, with the AudioSource that its clicks play.</summary>
     static T Script<T>(string name, string tag = "Untagged") where T : MonoBehaviour, new()
     {
         Obj(name, tag);
@@ -155,7 +144,6 @@ public static class Scenes
         return Obj(name).AddComponent<T>();
     }
 
-    /// <summary>Gives each empty public field of the script a placeholder named after it.</summary>
     static void Fill(MonoBehaviour script)
     {
         foreach (var field in script.GetType().GetFields())
@@ -167,7 +155,7 @@ public static class Scenes
                 field.SetValue(script, Make(type, field.Name));
                 continue;
             }
-            var items = Array.CreateInstance(type.GetElementType(), sizes[field.Name]);
+            var items = Array.CreateInstance(type.GetElementType(), sizes.GetValueOrDefault(field.Name, 12));
             for (var i = 0; i < items.Length; i++) items.SetValue(Make(type.GetElementType(), field.Name + i), i);
             field.SetValue(script, items);
         }

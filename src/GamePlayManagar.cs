@@ -129,19 +129,16 @@ public class GamePlayManagar : MonoBehaviour
             {
 
                 Mission_Win();
-                // The 50 cash is paid once, when Mission_Win has finished the level; for levels 3,
-                // 4 and 8 it leaves LevelComplete false until their extra condition is met.
-                if (LevelComplete)
-                {
-                    PlayerPrefs.SetInt("GameCash", PlayerPrefs.GetInt("GameCash") + 50);
-                    // Coins and level unlock are granted only the first time a level beyond the
-                    // furthest completed one is won, and LevelComplete is capped at 15.
-                    if (PlayerPrefs.GetInt("LevelNumber") > PlayerPrefs.GetInt("LevelComplete")) {
-                        if (PlayerPrefs.GetInt("LevelComplete") < 15)
-                        {
-                            PlayerPrefs.SetInt("LevelComplete", PlayerPrefs.GetInt("LevelComplete") + 1);
-                            PlayerPrefs.SetInt("GameCoins", PlayerPrefs.GetInt("GameCoins") + 100);
-                        }
+                // The 50 cash is paid once Mission_Win has finished the level; for levels 3, 4 and 8
+                // it leaves LevelComplete false until their extra condition is met.
+                if (LevelComplete) PlayerPrefs.SetInt("GameCash", PlayerPrefs.GetInt("GameCash") + 50);
+                // Coins and level unlock are granted only the first time a level beyond the
+                // furthest completed one is won, and LevelComplete is capped at 15.
+                if (LevelComplete && PlayerPrefs.GetInt("LevelNumber") > PlayerPrefs.GetInt("LevelComplete")) {
+                    if (PlayerPrefs.GetInt("LevelComplete") < 15)
+                    {
+                        PlayerPrefs.SetInt("LevelComplete", PlayerPrefs.GetInt("LevelComplete") + 1);
+                        PlayerPrefs.SetInt("GameCoins", PlayerPrefs.GetInt("GameCoins") + 100);
                     }
                 }
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The level 8 crate: its lock opens when the player touches it, which lets the level be won.
+/// The level 8 crate: the player's touch opens its lock.
 /// </summary>
 public class crate : MonoBehaviour {
 

@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The player: moves by the joystick's input through its CharacterController, takes damage until its
-/// health runs out, and shows the survive popup when the Timer reaches 00:00.
+/// The player: moves by the joystick, dies when its health runs out, shows the survive popup.
 /// </summary>
 public class playercontroller : MonoBehaviour {
 

@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The guns the player holds: the one chosen in the menu (PlayerPrefs "Weaponselect"), or the jeep's
-/// mini gun while riding it.
+/// The player's guns: the one chosen in the menu, or the jeep's mini gun.
 /// </summary>
 public class weaponselector : MonoBehaviour {
 
@@ -23,10 +22,6 @@ public class weaponselector : MonoBehaviour {
 		MiniGun.SetActive (false);
 	}
 
-	/// <summary>
-	/// Called when the player boards the jeep and again when the ride ends: switches to the mini gun
-	/// and back.
-	/// </summary>
 	public void Mini_gun () {
 
 		bool mini = !MiniGun.activeSelf;

@@ -1,10 +1,9 @@
-// Stand-in for the ads service: each request is logged and nothing is shown; no reward is ever
-// granted.
+// Stand-in for the ads service: logs each request, shows nothing, grants no reward.
 using UnityEngine;
 
 public class AdsManager
 {
-    public static readonly AdsManager instance = new AdsManager();
+    public static readonly AdsManager instance = new();
 
     public void HideBanner() => Request("HideBanner");
     public void ShowAppLovin() => Request("ShowAppLovin");

@@ -1,6 +1,4 @@
-// Stand-in for Curvy's SplineController (a spline follower): a plain replacement with only the
-// members that the scripts call. It has no spline: while enabled it moves its object forward at the
-// speed given.
+// Stand-in for Curvy's SplineController: no spline; it moves its object forward at its speed.
 using UnityEngine;
 
 namespace FluffyUnderware.Curvy.Controllers;
@@ -9,10 +7,7 @@ public class SplineController : MonoBehaviour
 {
     public float Speed;
 
-    public void SpeedInput(float speed)
-    {
-        Speed = speed;
-    }
+    public void SpeedInput(float speed) => Speed = speed;
 
     void Update()
     {

@@ -1,4 +1,4 @@
-// Stand-in for Unity's UI: the Text, Image and Button that the scripts set, written from their calls.
+// Stand-in for Unity's UI: the Text, Image and Button that the scripts set.
 namespace UnityEngine.UI;
 
 public class Text : Component

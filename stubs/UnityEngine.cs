@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine (its UI is in UnityEngine.UI.cs): only the members that the scripts
-// call, doing that work small, plus Engine, the host's frame loop. Written from the callers, not Unity.
+// Stand-in for the Unity engine: only the members that the scripts call, plus Engine, the frame loop.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,21 +12,13 @@ public class Object
 {
     public string name;
 
-    /// <summary>Removes a GameObject, with its children, at the end of the frame.</summary>
-    public static void Destroy(Object obj) { if (obj is GameObject g) Engine.doomed.Add(g); }
+    public static void Destroy(GameObject obj) => Engine.doomed.Add(obj);
 
     public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
     {
         var copy = new GameObject(original.name + "(Clone)") { tag = original.tag };
         copy.transform.position = position;
         copy.transform.rotation = rotation;
-        foreach (var c in original.components)
-        {
-            var clone = (Component)c.MemberwiseClone();
-            clone.gameObject = copy;
-            if (clone is MonoBehaviour b) b.started = false;
-            copy.components.Add(clone);
-        }
         copy.SetActive(original.activeSelf);
         return copy;
     }
@@ -37,7 +28,7 @@ public class GameObject : Object
 {
     public string tag = "Untagged";
     public readonly Transform transform;
-    internal readonly List<Component> components = new List<Component>();
+    internal readonly List<Component> components = new();
     public bool activeSelf { get; private set; } = true;
     public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
@@ -48,7 +39,6 @@ public class GameObject : Object
         Engine.objects.Add(this);
     }
 
-    /// <summary>Becoming active calls OnEnable; becoming inactive stops the coroutines.</summary>
     public void SetActive(bool value)
     {
         if (value == activeSelf) return;
@@ -71,7 +61,6 @@ public class GameObject : Object
 
     public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type);
 
-    /// <summary>Calls the named method, private too, on each behaviour of this object.</summary>
     public void SendMessage(string method, object value)
     {
         foreach (var b in components.OfType<MonoBehaviour>().ToList()) Engine.Call(b, method, value);
@@ -107,7 +96,6 @@ public class MonoBehaviour : Behaviour
 
     public void CancelInvoke(string method) => Engine.invokes.RemoveAll(i => i.owner == this && i.method == method);
 
-    /// <summary>Runs the routine up to its first yield; the frame loop resumes it.</summary>
     public void StartCoroutine(IEnumerator routine)
     {
         var r = new Engine.Pending { owner = this, routine = routine };
@@ -120,11 +108,10 @@ public class Transform : Component
 {
     Vector3 place;
     Transform above;
-    readonly List<Transform> children = new List<Transform>();
+    readonly List<Transform> children = new();
 
     public Quaternion rotation { get; set; } = Quaternion.identity;
 
-    /// <summary>Moving a transform moves its children with it.</summary>
     public Vector3 position
     {
         get => place;
@@ -155,22 +142,20 @@ public class Transform : Component
     public void Rotate(Vector3 eulers) => rotation = rotation * Quaternion.Euler(eulers);
 }
 
-public struct Vector3
+public struct Vector3(float x, float y, float z)
 {
-    public float x, y, z;
+    public float x = x, y = y, z = z;
 
-    public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-
-    public static Vector3 up => new Vector3(0, 1, 0);
-    public static Vector3 right => new Vector3(1, 0, 0);
-    public static Vector3 forward => new Vector3(0, 0, 1);
+    public static Vector3 up => new(0, 1, 0);
+    public static Vector3 right => new(1, 0, 0);
+    public static Vector3 forward => new(0, 0, 1);
     public float magnitude => (float)Math.Sqrt(x * x + y * y + z * z);
     public Vector3 normalized => magnitude > 1e-5f ? this / magnitude : new Vector3();
 
-    public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
-    public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
-    public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
-    public static Vector3 operator /(Vector3 a, float d) => new Vector3(a.x / d, a.y / d, a.z / d);
+    public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
+    public static Vector3 operator -(Vector3 a, Vector3 b) => new(a.x - b.x, a.y - b.y, a.z - b.z);
+    public static Vector3 operator *(Vector3 a, float d) => new(a.x * d, a.y * d, a.z * d);
+    public static Vector3 operator /(Vector3 a, float d) => new(a.x / d, a.y / d, a.z / d);
     public static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
 
     public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDistanceDelta)
@@ -182,15 +167,14 @@ public struct Vector3
     public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
 }
 
-/// <summary>A rotation; Euler angles in degrees, applied as Unity does: z, then x, then y.</summary>
 public struct Quaternion
 {
     N.Quaternion q;
 
-    public static Quaternion identity => new Quaternion { q = N.Quaternion.Identity };
+    public static Quaternion identity => new() { q = N.Quaternion.Identity };
 
     public static Quaternion Euler(Vector3 e) =>
-        new Quaternion { q = N.Quaternion.CreateFromYawPitchRoll(Rad(e.y), Rad(e.x), Rad(e.z)) };
+        new() { q = N.Quaternion.CreateFromYawPitchRoll(Rad(e.y), Rad(e.x), Rad(e.z)) };
 
     public static Quaternion LookRotation(Vector3 forward)
     {
@@ -200,14 +184,14 @@ public struct Quaternion
     }
 
     public static Quaternion Slerp(Quaternion a, Quaternion b, float t) =>
-        new Quaternion { q = N.Quaternion.Slerp(a.q, b.q, Math.Clamp(t, 0, 1)) };
+        new() { q = N.Quaternion.Slerp(a.q, b.q, Math.Clamp(t, 0, 1)) };
 
-    public static Quaternion operator *(Quaternion a, Quaternion b) => new Quaternion { q = a.q * b.q };
+    public static Quaternion operator *(Quaternion a, Quaternion b) => new() { q = a.q * b.q };
 
     public static Vector3 operator *(Quaternion r, Vector3 v)
     {
         var t = N.Vector3.Transform(new N.Vector3(v.x, v.y, v.z), r.q);
-        return new Vector3(t.X, t.Y, t.Z);
+        return new(t.X, t.Y, t.Z);
     }
 
     public Vector3 eulerAngles
@@ -215,7 +199,7 @@ public struct Quaternion
         get
         {
             Vector3 f = this * Vector3.forward, r = this * Vector3.right, u = this * Vector3.up;
-            return new Vector3(Deg(Math.Asin(Math.Clamp(-f.y, -1, 1))), Deg(Math.Atan2(f.x, f.z)), Deg(Math.Atan2(r.y, u.y)));
+            return new(Deg(Math.Asin(Math.Clamp(-f.y, -1, 1))), Deg(Math.Atan2(f.x, f.z)), Deg(Math.Atan2(r.y, u.y)));
         }
     }
 
@@ -223,26 +207,23 @@ public struct Quaternion
     static float Deg(double radians) => (float)((radians * 180 / Math.PI + 360) % 360);
 }
 
-public struct Color
+public struct Color(float r, float g, float b)
 {
-    public float r, g, b, a;
-    public Color(float r, float g, float b) { this.r = r; this.g = g; this.b = b; a = 1; }
-    public static Color green => new Color(0, 1, 0);
-    public static Color red => new Color(1, 0, 0);
+    public float r = r, g = g, b = b, a = 1;
+    public static Color green => new(0, 1, 0);
+    public static Color red => new(1, 0, 0);
     public override string ToString() => $"RGBA({r}, {g}, {b}, {a})";
 }
 
 public static class Time
 {
-    /// <summary>The scaled length of this frame.</summary>
     public static float deltaTime;
     public static float timeScale = 1;
 }
 
-/// <summary>Kept in memory for the run.</summary>
 public static class PlayerPrefs
 {
-    public static readonly SortedDictionary<string, object> values = new SortedDictionary<string, object>();
+    public static readonly SortedDictionary<string, object> values = new();
     public static int GetInt(string key) => values.TryGetValue(key, out var v) && v is int i ? i : 0;
     public static void SetInt(string key, int value) => values[key] = value;
     public static string GetString(string key) => values.TryGetValue(key, out var v) && v is string s ? s : "";
@@ -270,16 +251,13 @@ public static class Gizmos
 
 public class HideInInspector : Attribute { }
 
-public class WaitForSeconds
+public class WaitForSeconds(float seconds)
 {
-    public readonly float seconds;
-    public WaitForSeconds(float seconds) { this.seconds = seconds; }
+    public readonly float seconds = seconds;
 }
 
-/// <summary>A named blank picture.</summary>
 public class Sprite : Object { }
 
-/// <summary>Plays no sound: there is no audio device here.</summary>
 public class AudioSource : Behaviour
 {
     public void Play() { }
@@ -287,9 +265,8 @@ public class AudioSource : Behaviour
 
 public class ParticleSystem : Component
 {
-    public bool isPlaying { get; private set; }
-    public void Play() => isPlaying = true;
-    public void Stop() => isPlaying = false;
+    public void Play() { }
+    public void Stop() { }
 }
 
 public class Animator : Behaviour { }
@@ -319,7 +296,6 @@ public static class Physics
 
     public static bool Linecast(Vector3 start, Vector3 end) => Cast(start, end - start, (end - start).magnitude, out _);
 
-    /// <summary>The nearest collider that the ray meets within reach; one it starts inside is passed.</summary>
     static bool Cast(Vector3 origin, Vector3 direction, float reach, out RaycastHit hitInfo)
     {
         hitInfo = new RaycastHit();
@@ -338,11 +314,7 @@ public static class Physics
     }
 }
 
-/// <summary>
-/// The host's part: scenes registered by name, and the frame loop. One Frame runs 0.02 s times
-/// timeScale: Start on new behaviours, FixedUpdate, Update, due Invokes and coroutines, then the
-/// Destroys, then a scene that Application.LoadLevel asked for.
-/// </summary>
+/// <summary>The host's scenes and frame loop; one Frame runs 0.02 s times timeScale.</summary>
 public static class Engine
 {
     internal class Pending
@@ -354,14 +326,14 @@ public static class Engine
         public int frame;
     }
 
-    public static readonly List<GameObject> objects = new List<GameObject>();
+    public static readonly List<GameObject> objects = new();
     public static string scene;
     public static bool quit;
     public static int loads;
     internal static string next;
-    internal static readonly List<GameObject> doomed = new List<GameObject>();
-    internal static readonly List<Pending> invokes = new List<Pending>(), routines = new List<Pending>();
-    static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
+    internal static readonly List<GameObject> doomed = new();
+    internal static readonly List<Pending> invokes = new(), routines = new();
+    static readonly Dictionary<string, Action> scenes = new();
     static int frame;
     internal static double clock;
 
@@ -370,7 +342,6 @@ public static class Engine
     public static void Load(string name)
     {
         objects.Clear();
-        doomed.Clear();
         invokes.Clear();
         routines.Clear();
         scene = name;
@@ -399,12 +370,10 @@ public static class Engine
         foreach (var g in doomed.ToList()) Remove(g);
         doomed.Clear();
         if (next == null) return;
-        var asked = next;
+        Load(next);
         next = null;
-        Load(asked);
     }
 
-    /// <summary>Start goes to the behaviours not yet started, other messages to the started ones.</summary>
     static void Each(string message)
     {
         foreach (var b in objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList())
@@ -433,7 +402,6 @@ public static class Engine
         r.due = clock + (r.routine.Current is WaitForSeconds w ? w.seconds : 0);
     }
 
-    /// <summary>Calls a script's message, private too; as in Unity, an exception in it is logged.</summary>
     public static void Call(MonoBehaviour b, string method, params object[] args)
     {
         var m = b.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);

@@ -5,10 +5,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The stand-in's scene, Time and PlayerPrefs are shared, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Each test starts the program fresh, through the example's Commands, logging its output.</summary>
 public abstract class Play
 {
     readonly StringWriter log = new StringWriter();
@@ -27,10 +25,9 @@ public abstract class Play
         foreach (var line in lines) Commands.Run(line);
     }
 
-    /// <summary>Chooses the level in the menu and loads the GamePlay scene.</summary>
     protected static void Mission(int level) => Run("MainMenu.LeveSelection_Function " + level, "MainMenu.Mission_function mission");
 
-    /// <summary>What the screen shows under these keys, joined by "|"; "(none)" where nothing is.</summary>
+    /// <summary>The screen's values under these keys, joined by "|"; "(none)" where missing.</summary>
     protected static void Sees(string expected, params string[] keys)
     {
         var screen = Commands.Screen();
@@ -39,6 +36,5 @@ public abstract class Play
 
     protected static GameObject Obj(string name) => Engine.objects.First(g => g.name == name);
 
-    /// <summary>How often the log holds this line since the test began.</summary>
     protected int Logged(string line) => log.ToString().Split('\n').Count(logged => logged == line);
 }
