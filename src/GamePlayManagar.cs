@@ -393,7 +393,7 @@ public class GamePlayManagar : MonoBehaviour
 
     }
     /// <summary>
-    /// Reward shown is fixed at 100 coins, matching the first-time coin grant in Update.
+    /// Reward shown is the 100 coins of a first win, granted in Update after this runs, else 0.
     /// </summary>
     public void GameComplete_Function()
     {
@@ -401,9 +401,7 @@ public class GamePlayManagar : MonoBehaviour
 
         Defeat_Enemies.text = Enemies_Counter.ToString();
 
-        // The displayed reward is not read from the 50 cash or the coin grant; it is a fixed
-        // literal.
-        Reward_Text.text = (100).ToString();
+        Reward_Text.text = (PlayerPrefs.GetInt("LevelNumber") > PlayerPrefs.GetInt("LevelComplete") ? 100 : 0).ToString();
 
         GamePOP.SetActive(true);
 
