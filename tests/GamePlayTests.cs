@@ -5,7 +5,7 @@ using Xunit;
 public class GamePlayTests : Play
 {
     [Fact]
-    public void G1_LevelStartShowsTheObjectiveAndTheSavedChoices()
+    public void LevelStartShowsTheObjectiveAndTheSavedChoices()
     {
         PlayerPrefs.SetString("gunGet3", "true");
         Run("MainMenu.character_selection girl");
@@ -19,7 +19,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G2_HudCountsDownAndOnLevelOneWaitsForTheCutscene()
+    public void HudCountsDownAndOnLevelOneWaitsForTheCutscene()
     {
         Mission(2);
         Run("wait 1.1");
@@ -33,7 +33,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G3_WinningShowsTheWinScreenAndPaysForTheFirstWin()
+    public void WinningShowsTheWinScreenAndPaysForTheFirstWin()
     {
         Mission(1);
         Run("GamePlayManagar.CutScenecomplete = true", "destroy Enemy");
@@ -43,7 +43,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G3_LevelThreeIsNotWonBeforeItsTaskAndPaysOnceAfterIt()
+    public void LevelThreeIsNotWonBeforeItsTaskAndPaysOnceAfterIt()
     {
         Mission(3);
         Run("destroy Enemy", "wait 1");
@@ -53,7 +53,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G4_LosingShowsCam2AndTenSecondsLaterTheFailScreen()
+    public void LosingShowsCam2AndTenSecondsLaterTheFailScreen()
     {
         Mission(2);
         Run("playercontroller.Damage 500");
@@ -63,7 +63,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G5_TheSurviveCountdownEndsInTimeUpOnce()
+    public void TheSurviveCountdownEndsInTimeUpOnce()
     {
         Mission(2);
         Run("wait 87.1");
@@ -74,7 +74,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G6_PauseAndResume()
+    public void PauseAndResume()
     {
         Mission(2);
         Run("GamePlayManagar.GamePause_Function");
@@ -84,7 +84,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G7_ReplayMainMenuAndNextMission()
+    public void ReplayMainMenuAndNextMission()
     {
         Mission(2);
         Run("destroy Enemy", "GamePlayManagar.Replay_Function");
@@ -94,7 +94,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G8_InGameShops()
+    public void InGameShops()
     {
         Mission(2);
         Run("GamePlayManagar.Next_Previous next");
@@ -106,7 +106,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G9_GunChanger()
+    public void GunChanger()
     {
         Mission(2);
         Run("GamePlayManagar.Gun_ChangeON");
@@ -116,7 +116,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G10_WatchVideoAsksForARewardedVideoAndGrantsNothing()
+    public void WatchVideoAsksForARewardedVideoAndGrantsNothing()
     {
         Mission(2);
         Run("GamePlayManagar.WatchVideo");
@@ -124,7 +124,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G11_ControlsHideShowAndMoveThePlayer()
+    public void ControlsHideShowAndMoveThePlayer()
     {
         Mission(5);
         Run("GamePlayManagar.Hide_Control");
@@ -134,7 +134,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G12_ThePlayerHoldsTheGunChosenInTheMenuOrTheMiniGun()
+    public void ThePlayerHoldsTheGunChosenInTheMenuOrTheMiniGun()
     {
         PlayerPrefs.SetString("gunGet1", "true");
         Run("MainMenu.Next_Function");
@@ -145,7 +145,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G13_TheTaskTriggerSpawnsTheChosenCharacterAtTheLevelsPoint()
+    public void TheTaskTriggerSpawnsTheChosenCharacterAtTheLevelsPoint()
     {
         Run("MainMenu.character_selection girl");
         Mission(4);
@@ -155,7 +155,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G14_LevelEightIsWonOnceTheCrateIsOpen()
+    public void LevelEightIsWonOnceTheCrateIsOpen()
     {
         Mission(8);
         Run("destroy Enemy", "touch crate Player");
@@ -163,7 +163,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G15_TurretsShootOnceASecondUnlessBlockedAndLeaveTheDeadAlone()
+    public void TurretsShootOnceASecondUnlessBlockedAndLeaveTheDeadAlone()
     {
         Mission(2);
         Assert.Equal(-1, (Obj("Turret").transform.rotation * Vector3.forward).z, 3);
@@ -175,7 +175,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G16_TheHelicopterGoesDownAtZeroHealthOrAtPoint2()
+    public void TheHelicopterGoesDownAtZeroHealthOrAtPoint2()
     {
         Mission(2);
         Run("Helicopter.TakeDamage_Helicopter 10");
@@ -185,7 +185,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G17_TheJeepCarriesThePlayerOnLevelFive()
+    public void TheJeepCarriesThePlayerOnLevelFive()
     {
         Mission(5);
         Run("touch JeepAI Player", "wait 2");
@@ -196,7 +196,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G17_TheJeepChasesTheTrainOnLevelFifteen()
+    public void TheJeepChasesTheTrainOnLevelFifteen()
     {
         Mission(15);
         Run("wait 1");
@@ -206,7 +206,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G18_TouchingTheEnemyTrainSetsBothTrainsSpeeds()
+    public void TouchingTheEnemyTrainSetsBothTrainsSpeeds()
     {
         Mission(14);
         Run("wait 2", "touch TrainSpeed enemytrain");
@@ -215,7 +215,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G19_TheJumpWarningShowsAtSeventeenEnemiesAndAFallKills()
+    public void TheJumpWarningShowsAtSeventeenEnemiesAndAFallKills()
     {
         Mission(2);
         for (var i = 0; i < 14; i++) new GameObject("enemy") { tag = "Enemy" };
@@ -228,7 +228,7 @@ public class GamePlayTests : Play
     }
 
     [Fact]
-    public void G20_WaypointGizmosAreRedWhereAColliderLiesBetween()
+    public void WaypointGizmosAreRedWhereAColliderLiesBetween()
     {
         Mission(2);
         new GameObject("rock").AddComponent<BoxCollider>().transform.position = new Vector3(20, 0, 7);

@@ -4,7 +4,7 @@ using Xunit;
 public class MenuTests : Play
 {
     [Fact]
-    public void M1_MenuStartResetsChoicesShowsGunZeroAndHidesTheSplash()
+    public void MenuStartResetsChoicesShowsGunZeroAndHidesTheSplash()
     {
         Sees("1|1|true|0|Pistol|True|False|shown", "PlayerPrefs.LevelNumber", "PlayerPrefs.selectedcharacter", "PlayerPrefs.gunGet0",
             "PlayerPrefs.Weaponselect", "Gun_name.text", "LevelSelection_Button0.interactable", "LevelSelection_Button1.interactable", "Splsh");
@@ -13,7 +13,7 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void M2_MainMenuButtons()
+    public void MainMenuButtons()
     {
         Run("MainMenu.MainMenu_Function play");
         Sees("hidden|shown", "Main_Menu", "characterPop");
@@ -22,14 +22,14 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void M3_CharacterChoice()
+    public void CharacterChoice()
     {
         Run("MainMenu.MainMenu_Function play", "MainMenu.character_selection girl", "MainMenu.character_selection select");
         Sees("GirlSprite|2|hidden|shown", "player.sprite", "PlayerPrefs.selectedcharacter", "characterPop", "Guns_Selection");
     }
 
     [Fact]
-    public void M4_WeaponSelection()
+    public void WeaponSelection()
     {
         Run("MainMenu.Weaponselection_function play");
         Sees("shown", "Level_Selection");
@@ -38,7 +38,7 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void M5_BrowsingFollowsTheIndexClampedAtBothEnds()
+    public void BrowsingFollowsTheIndexClampedAtBothEnds()
     {
         PlayerPrefs.SetString("gunGet4", "true");
         Run("MainMenu.Previous_Function", "MainMenu.Next_Function", "MainMenu.Next_Function", "MainMenu.Next_Function");
@@ -50,7 +50,7 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void M6_BuyingSpendsWinningsOnlyWhenBothCover()
+    public void BuyingSpendsWinningsOnlyWhenBothCover()
     {
         Mission(2);
         Run("destroy Enemy", "GamePlayManagar.MainMenu_Function", "MainMenu.Next_Function", "MainMenu.Next_Function", "MainMenu.BuyGuns_Function");
@@ -60,7 +60,7 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void M7_LevelSelection()
+    public void LevelSelection()
     {
         Run("MainMenu.LeveSelection_Function 4");
         Sees("LevelSelection_Sprite3|4", "Level_info.sprite", "PlayerPrefs.LevelNumber");
@@ -69,14 +69,14 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void M8_TheMapSlidesTowardTheChosenLevel()
+    public void TheMapSlidesTowardTheChosenLevel()
     {
         Run("ImageMove.changePostion 3", "wait 1");
         Assert.Equal(200, Obj("LevelMap").transform.position.x, 3);
     }
 
     [Fact]
-    public void M9_StorePanels()
+    public void StorePanels()
     {
         Run("MainMenu.MainMenu_Function store", "InAppStore.Get_MainStore cash");
         Sees("shown|hidden", "CashShop", "Store");
