@@ -56,7 +56,7 @@ public class GamePlayManagar : MonoBehaviour
 
     AudioSource Buttonclick;
 
-    int temp_number;
+    int Enemies_Total;
 
     public bool LevelComplete;
     public bool CutScenecomplete;
@@ -82,7 +82,7 @@ public class GamePlayManagar : MonoBehaviour
         CashText.text = PlayerPrefs.GetInt("GameCash").ToString();
         // Total for the "killed/total" display is taken once at start; enemies spawned later are
         // not counted.
-        temp_number = GameObject.FindGameObjectsWithTag("Enemy").Length;
+        Enemies_Total = GameObject.FindGameObjectsWithTag("Enemy").Length;
         Buttonclick = GetComponent<AudioSource>();
         // LevelNumber is 1-based, so level 1 uses Objective[0]; a LevelNumber of 0 or one above
         // the array length throws here.
@@ -101,7 +101,7 @@ public class GamePlayManagar : MonoBehaviour
         if (PlayerPrefs.GetInt("LevelNumber") == 1)
         {
             // Level 1 has one object tagged Enemy that is not counted in the displayed total.
-            temp_number = temp_number - 1;
+            Enemies_Total = Enemies_Total - 1;
             ObjectiveDilog.SetActive(false);
         }
 
@@ -118,10 +118,9 @@ public class GamePlayManagar : MonoBehaviour
         // other levels run from the first frame.
         if (CutScenecomplete || PlayerPrefs.GetInt("LevelNumber") != 1)
         {
-            float sec = Timer.instance.Second;
             // Seconds are truncated and not zero-padded, so 2 minutes 5.7 seconds shows as "2:5".
-            Spnd_Time.text = Timer.instance.mints + ":" + (int)sec;
-            Total_Enemy.text = Enemies_Counter.ToString() + "/" + temp_number.ToString();
+            Spnd_Time.text = Timer.instance.mints + ":" + (int)Timer.instance.Second;
+            Total_Enemy.text = Enemies_Counter.ToString() + "/" + Enemies_Total.ToString();
 
             // Win is checked by searching the scene for Enemy tags every frame; LevelComplete
             // stops this block from running again after Mission_Win sets it.
@@ -422,7 +421,7 @@ public class GamePlayManagar : MonoBehaviour
         GamePOP.transform.GetChild(0).GetComponent<Image>().sprite = GameFail;
         MissionButton.GetComponent<Image>().sprite = mission;
         Defeat_Enemies.text = Enemies_Counter.ToString();
-        Reward_Text.text = (0).ToString();
+        Reward_Text.text = "0";
 
         GamePOP.SetActive(true);
 
@@ -437,7 +436,7 @@ public class GamePlayManagar : MonoBehaviour
         GamePOP.transform.GetChild(0).GetComponent<Image>().sprite = GameTimeUp;
         MissionButton.GetComponent<Image>().sprite = mission;
         Defeat_Enemies.text = Enemies_Counter.ToString();
-        Reward_Text.text = (0).ToString();
+        Reward_Text.text = "0";
 
         GamePOP.SetActive(true);
 
