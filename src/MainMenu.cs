@@ -54,14 +54,14 @@ public class MainMenu : MonoBehaviour {
 	/// <summary>
 	/// Set in Start, so it is null until this menu has started.
 	/// </summary>
-	public static MainMenu instanec;
+	public static MainMenu instance;
 
 
 
 	// Use this for initialization
 	void Start () {
 
-		instanec = this;
+		instance = this;
 
 		GunNumber=0;
 		// Every menu load resets the level and character choices to their first values, so a
@@ -70,7 +70,7 @@ public class MainMenu : MonoBehaviour {
 		PlayerPrefs.SetInt ("selectedcharacter",1);
 
 		// Gun 0 is always marked owned, so at least one gun can always be equipped.
-		PlayerPrefs.SetString ("gunGet" + (GunNumber), "true");
+		PlayerPrefs.SetString ("gunGet" + GunNumber, "true");
 
 		Buttonclick = gameObject.GetComponent<AudioSource> ();
 
@@ -309,7 +309,7 @@ public class MainMenu : MonoBehaviour {
 			PlayerPrefs.SetInt ("GameCash", PlayerPrefs.GetInt ("GameCash") - Cash [GunNumber]);
 			// Ownership is stored as the string "true" under "gunGet" plus the index, and every
 			// check compares against that exact string.
-			PlayerPrefs.SetString ("gunGet" + (GunNumber), "true");
+			PlayerPrefs.SetString ("gunGet" + GunNumber, "true");
 
 			SetPrice_unlockGuns ();
 	
@@ -347,7 +347,7 @@ public class MainMenu : MonoBehaviour {
 
 
 
-		if (PlayerPrefs.GetString ("gunGet" + (GunNumber)) == "true") {
+		if (PlayerPrefs.GetString ("gunGet" + GunNumber) == "true") {
 
 			GunLock.SetActive (false);
 			priceGun.SetActive (false);
