@@ -57,9 +57,7 @@ public class GunAI : MonoBehaviour {
         if (playercontroller.instance.Playerdie == false)
         {
             RaycastHit hit;
-            Vector3 startPos = this.transform.position;
-            Vector3 endPos = Target.transform.position;
-            Vector3 realDirection = endPos - startPos;
+            Vector3 realDirection = Target.position - transform.position;
 
             // Ray starts Fire_heigh above the pivot but is aimed from the pivot to the player;
             // damage applies only if the first collider hit is tagged Player, so cover blocks

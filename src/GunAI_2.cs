@@ -59,9 +59,7 @@ public class GunAI_2 : MonoBehaviour
         if (playercontroller.instance.Playerdie == false)
         {
             RaycastHit hit;
-            Vector3 startPos = this.transform.position;
-            Vector3 endPos = Target.transform.position;
-            Vector3 realDirection = endPos - startPos;
+            Vector3 realDirection = Target.position - transform.position;
 
             // First collider hit decides the shot; only a Player tag takes 1 damage.
             if (Physics.Raycast(transform.position + Vector3.up * Fire_heigh, realDirection, out hit))
